@@ -1,0 +1,70 @@
+// Stand-in for the maker's CommunicLib protocols (not available): protocol statistics and the
+// line-based master of the meter and the supply. Written from its callers.
+using System.Drawing;
+using System.Text;
+using CommunicLib.Connections;
+using MiscLib.FileLogs;
+
+namespace CommunicLib.Protocols
+{
+  public enum Protocol_Types { SCT2770, Xmodem }
+
+  public class Protocol_Statistic
+  {
+    /// <summary>
+    /// Frames sent.
+    /// </summary>
+    public ulong Snd { get; set; }
+
+    /// <summary>
+    /// Valid answers received.
+    /// </summary>
+    public ulong Rcv { get; set; }
+
+    public double Perc
+    {
+      get { return Snd == 0 ? 0 : 100d * Rcv / Snd; }
+    }
+  }
+
+  public delegate void Delegate_Protocol_Statistic(Protocol_Types ProtType, Protocol_Statistic ProtStat);
+
+  /// <summary>
+  /// Sends a command line and reads one answer line.
+  /// </summary>
+  public class LineProtocol_Master : FileLog_Source
+  {
+    private const int AnswerTimeout = 1000;
+
+    public LineConnection LConn { get; set; }
+
+    /// <summary>
+    /// Writes Command + "\n" and returns the answer line, or null after AnswerTimeout ms.
+    /// </summary>
+    public string Query(string Command)
+    {
+      lock (this)
+      {
+        Log(FileLog_Levels.Debug, Color.Black, "Query " + Command);
+        LConn.Write(Encoding.ASCII.GetBytes(Command + "\n"));
+        StringBuilder Answer = new StringBuilder();
+        byte[] Buffer = new byte[1];
+        System.DateTime End = System.DateTime.Now.AddMilliseconds(AnswerTimeout);
+        while (LConn.IsOpen && System.DateTime.Now < End)
+        {
+          int Wait = (int)(End - System.DateTime.Now).TotalMilliseconds;
+          if (LConn.Read(Buffer, System.Math.Max(1, Wait)) == 0)
+            continue;
+          if (Buffer[0] == '\n')
+          {
+            Log(FileLog_Levels.Debug, Color.Black, "Answer " + Answer);
+            return Answer.ToString().TrimEnd('\r');
+          }
+          Answer.Append((char)Buffer[0]);
+        }
+        Log(FileLog_Levels.Error, Color.Red, "No answer to " + Command);
+        return null;
+      }
+    }
+  }
+}
