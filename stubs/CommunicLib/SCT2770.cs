@@ -109,7 +109,18 @@ namespace CommunicLib.Devices.SCT2770
         ProtStat.Snd = 0;
         ProtStat.Rcv = 0;
       }
-      Event_ProtStat?.Invoke(Protocol_Types.SCT2770, ProtStat);
+      ProtStat_Raise();
+    }
+
+    /// <summary>
+    /// Raises Event_ProtStat with a copy, which a handler may read later on another thread.
+    /// </summary>
+    private void ProtStat_Raise()
+    {
+      Protocol_Statistic Copy;
+      lock (ProtStat)
+        Copy = new Protocol_Statistic() { Snd = ProtStat.Snd, Rcv = ProtStat.Rcv };
+      Event_ProtStat?.Invoke(Protocol_Types.SCT2770, Copy);
     }
 
     public static byte[] Frame_Make(byte Addr, byte Cmd, byte[] Data)
@@ -161,12 +172,12 @@ namespace CommunicLib.Devices.SCT2770
           {
             lock (ProtStat)
               ProtStat.Rcv++;
-            Event_ProtStat?.Invoke(Protocol_Types.SCT2770, ProtStat);
+            ProtStat_Raise();
             return Answer;
           }
           Log(FileLog_Levels.Error, Color.Red, string.Format("No valid answer Addr={0} Cmd={1:X2} try {2}", Addr, Cmd, Try + 1));
         }
-        Event_ProtStat?.Invoke(Protocol_Types.SCT2770, ProtStat);
+        ProtStat_Raise();
         return null;
       }
     }

@@ -23,7 +23,7 @@ namespace BXconfig.Tests
         Assert.Equal("BXconfig V1.0.0 ", Form.Text);
         Assert.Equal(11, Ui.Get<TabControl>(Form, "Tab_Main").TabCount);
         Assert.Equal(new[] { "Xb", "Agilent", "Voltcraft" }, Ui.Get<TabControl>(Form, "Tab_Logs").TabPages.Cast<TabPage>().Select(p => p.Text));
-        string Rows = Ui.AllText(Ui.Get<Control>(Form, "LogXbView"));
+        string Rows = Ui.Terminal(Form, "LogXbView");
         foreach (string Row in new[] { "MachineName ", "OS Version ", "Cores ", "StartPath ", "ExePath " })
           Assert.Contains(Row, Rows);
         Assert.Equal("Closed", Ui.Get<ToolStripStatusLabel>(Form, "Tssl_ConnStatus").Text);

@@ -94,6 +94,14 @@ namespace BXconfig.Tests
     }
 
     /// <summary>
+    /// The rows shown by one of the form's log terminals.
+    /// </summary>
+    public static string Terminal(Form Form, string Name)
+    {
+      return Get<Control>(Form, Name).Controls.OfType<RichTextBox>().Single().Text;
+    }
+
+    /// <summary>
     /// The text of all the labels, text boxes and other controls of a form, for a reader.
     /// </summary>
     public static string AllText(Control Parent)
