@@ -157,7 +157,7 @@ namespace CommunicLib.Devices.SCT2770
         if (!Started || LConn == null || !LConn.IsOpen)
           return null;
         byte[] Frame = Frame_Make(Addr, Cmd, Data);
-        for (int Try = 0; Try <= RetryCount; Try++)
+        for (int Try = 0; Try <= RetryCount && Started; Try++)
         {
           if (BurstCount > 0)
             LConn.Write(Enumerable.Repeat(BurstByte, BurstCount).ToArray());

@@ -28,6 +28,8 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
 
     private const int MaxTries = 10;
 
+    private const int AnswerTimeout = 10000;
+
     private volatile bool Aborted;
 
     public LineConnection LConn { get; set; }
@@ -37,10 +39,6 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
     /// </summary>
     public int StartTimeout { get; set; } = 60000;
 
-    /// <summary>
-    /// How long, in ms, the sender waits for the answer to a block.
-    /// </summary>
-    public int AnswerTimeout { get; set; } = 10000;
 
     public event Delegate_Protocol_Statistic Event_ProtStat;
 

@@ -1,10 +1,13 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using CommunicLib.Connections;
 using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Devices.SCT2770;
 using CommunicLib.Protocols;
+using CommunicLib.Protocols.Xmodem.XmodemMaster;
 using DeviceSim;
 using Xunit;
 
@@ -37,14 +40,16 @@ namespace BXconfig.Tests
     }
 
     /// <summary>
-    /// Plays the device: reads Count bytes per try and answers each with the next of Answers.
+    /// Plays the device: reads Counts[i] bytes (the last count for the rest) and answers them with
+    /// Answers[i].
     /// </summary>
-    private Thread Device(int Count, List<byte[]> Received, params byte[][] Answers)
+    private Thread Device(List<byte[]> Received, int[] Counts, params byte[][] Answers)
     {
       Thread Thread = new Thread(() =>
       {
         foreach (byte[] Answer in Answers)
         {
+          int Count = Counts[Math.Min(Received.Count, Counts.Length - 1)];
           Received.Add(Enumerable.Range(0, Count).Select(i => (byte)Peer.Read(2000)).ToArray());
           Peer.Write(Answer);
         }
@@ -58,7 +63,7 @@ namespace BXconfig.Tests
     {
       Master.ProtSetup(2, 10, 0x55, 500, 0);
       List<byte[]> Received = new List<byte[]>();
-      Thread Peer = Device(9, Received, new byte[] { 0xFF, 0x55 }.Concat(DeviceSim.Program.Frame(0x81, 1, 2)).ToArray());
+      Thread Peer = Device(Received, new[] { 9 }, new byte[] { 0xFF, 0x55 }.Concat(DeviceSim.Program.Frame(0x81, 1, 2)).ToArray());
       byte[] Answer = Master.Request(1, 0x01, new byte[] { 0x10, 0x20 });
       Peer.Join();
       LConn.Close();
@@ -77,14 +82,14 @@ namespace BXconfig.Tests
       byte[] BadSum = DeviceSim.Program.Frame(0x82, 0);
       BadSum[BadSum.Length - 1] ^= 0xFF;
       List<byte[]> Received = new List<byte[]>();
-      Thread Peer = Device(5, Received, WrongAddr, BadSum, new byte[0]);
+      Thread Peer = Device(Received, new[] { 5 }, WrongAddr, BadSum, new byte[0]);
       Assert.Null(Master.Request(1, 0x02, new byte[0]));
       Peer.Join();
       Assert.Equal(3, Received.Count);
       Assert.Equal(3ul, LastStat.Snd);
       Assert.Equal(0d, LastStat.Perc);
 
-      Peer = Device(5, Received, DeviceSim.Program.Frame(0x82, 2));
+      Peer = Device(Received, new[] { 5, 5, 5, 5 }, DeviceSim.Program.Frame(0x82, 2));
       Assert.Equal(new byte[] { 2 }, Master.Request(1, 0x02, new byte[0]));
       Peer.Join();
       Assert.Equal(25d, LastStat.Perc);
@@ -92,6 +97,39 @@ namespace BXconfig.Tests
       Master.ProtStop();
       Assert.Null(Master.Request(1, 0x02, new byte[0]));
       Assert.Equal(-1, this.Peer.Read(300));
+      LConn.Close();
+    }
+  
+    [Fact]
+    public void XmodemSend_SendsANakedBlockAgain_PadsTheLastBlock_EndsWithEot()
+    {
+      string FileName = Path.GetTempFileName();
+      File.WriteAllBytes(FileName, Enumerable.Range(0, 130).Select(i => (byte)i).ToArray());
+      List<byte[]> Received = new List<byte[]>();
+      Peer.Write(Xmodem_Master.NAK);
+      Thread Receiver = Device(Received, new[] { 132, 132, 132, 1 }, new[] { Xmodem_Master.NAK }, new[] { Xmodem_Master.ACK }, new[] { Xmodem_Master.ACK }, new[] { Xmodem_Master.ACK });
+      Assert.True(new Xmodem_Master() { LConn = LConn }.Send(FileName));
+      Receiver.Join();
+      LConn.Close();
+      Assert.Equal(new byte[] { 0x01, 1, 254, 0 }, Received[0].Take(4));
+      Assert.Equal(Received[0], Received[1]);
+      Assert.Equal(new byte[] { 0x01, 2, 253, 128, 129 }, Received[2].Take(5));
+      Assert.All(Received[2].Skip(5).Take(126), b => Assert.Equal(0x1A, b));
+      Assert.Equal((128 + 129 + 126 * 0x1A) % 256, Received[2][131]);
+      Assert.Equal(new byte[] { 0x04 }, Received[3]);
+    }
+
+    [Fact]
+    public void XmodemSend_FailsOnCanOrWithoutReceiver()
+    {
+      string FileName = Path.GetTempFileName();
+      File.WriteAllBytes(FileName, new byte[10]);
+      Xmodem_Master Sender = new Xmodem_Master() { LConn = LConn, StartTimeout = 300 };
+      Peer.Write(Xmodem_Master.NAK);
+      Thread Receiver = Device(new List<byte[]>(), new[] { 132 }, new[] { Xmodem_Master.CAN });
+      Assert.False(Sender.Send(FileName));
+      Receiver.Join();
+      Assert.False(Sender.Send(FileName));
       LConn.Close();
     }
   }
