@@ -94,6 +94,15 @@ namespace BXconfig.Tests
     }
 
     /// <summary>
+    /// Answers Mono's file dialog with FileName.
+    /// </summary>
+    public static void OpenFile(Form Dialog, string FileName)
+    {
+      Dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+      Dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+    }
+
+    /// <summary>
     /// The rows shown by one of the form's log terminals.
     /// </summary>
     public static string Terminal(Form Form, string Name)
