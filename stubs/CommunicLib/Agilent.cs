@@ -4,8 +4,6 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using CommunicLib.Connections;
-using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Protocols;
 using MiscLib.FileLogs;
 
@@ -21,37 +19,9 @@ namespace CommunicLib.Devices.Agilent
     public double Value { get; set; } = double.NaN;
   }
 
-  public class Agilent_Device : FileLog_Source
+  public class Agilent_Device : LineProtocol_Device
   {
-    public Agilent_Device()
-    {
-      ProtMaster = new LineProtocol_Master() { LConn = LConn };
-    }
-
-    public LineConnection LConn { get; } = new LineConnection();
-
-    public LineProtocol_Master ProtMaster { get; }
-
     public Agilent_Data Data { get; } = new Agilent_Data();
-
-    public SerialPortSetup ConnSetup
-    {
-      get { return LConn.ConnSetup; }
-      set { LConn.ConnSetup = value; }
-    }
-
-    /// <summary>
-    /// Returns true when the port could not be opened.
-    /// </summary>
-    public bool ConnectionOpen()
-    {
-      return LConn.Open();
-    }
-
-    public void ConnectionClose()
-    {
-      LConn.Close();
-    }
 
     /// <summary>
     /// Measures the DC current, opening the port if needed; NaN on failure.
@@ -61,7 +31,7 @@ namespace CommunicLib.Devices.Agilent
       lock (this)
       {
         double Reading = double.NaN;
-        if (LConn.IsOpen || !ConnectionOpen())
+        if (PortReady())
         {
           string Answer = ProtMaster.Query("MEAS:CURR:DC?");
           if (!double.TryParse(Answer, NumberStyles.Float, CultureInfo.InvariantCulture, out Reading))

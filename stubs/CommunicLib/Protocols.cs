@@ -3,6 +3,7 @@
 using System.Drawing;
 using System.Text;
 using CommunicLib.Connections;
+using CommunicLib.Connections.SerialPortConnection;
 using MiscLib.FileLogs;
 
 namespace CommunicLib.Protocols
@@ -65,6 +66,48 @@ namespace CommunicLib.Protocols
         Log(FileLog_Levels.Error, Color.Red, "No answer to " + Command);
         return null;
       }
+    }
+  }
+
+  /// <summary>
+  /// A device on its own serial line, talked to with LineProtocol_Master: the meter and the supply.
+  /// </summary>
+  public class LineProtocol_Device : FileLog_Source
+  {
+    public LineProtocol_Device()
+    {
+      ProtMaster = new LineProtocol_Master() { LConn = LConn };
+    }
+
+    public LineConnection LConn { get; } = new LineConnection();
+
+    public LineProtocol_Master ProtMaster { get; }
+
+    public SerialPortSetup ConnSetup
+    {
+      get { return LConn.ConnSetup; }
+      set { LConn.ConnSetup = value; }
+    }
+
+    /// <summary>
+    /// Returns true when the port could not be opened.
+    /// </summary>
+    public bool ConnectionOpen()
+    {
+      return LConn.Open();
+    }
+
+    public void ConnectionClose()
+    {
+      LConn.Close();
+    }
+
+    /// <summary>
+    /// Opens the port if needed; true when it is open.
+    /// </summary>
+    protected bool PortReady()
+    {
+      return LConn.IsOpen || !ConnectionOpen();
     }
   }
 }

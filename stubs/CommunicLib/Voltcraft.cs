@@ -3,8 +3,6 @@
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using CommunicLib.Connections;
-using CommunicLib.Connections.SerialPortConnection;
 using CommunicLib.Devices.Voltcraft.Data;
 using CommunicLib.Protocols;
 using MiscLib.FileLogs;
@@ -42,36 +40,8 @@ namespace CommunicLib.Devices.Voltcraft.Data
 
 namespace CommunicLib.Devices.Voltcraft
 {
-  public class Voltcraft_Device : FileLog_Source
+  public class Voltcraft_Device : LineProtocol_Device
   {
-    public Voltcraft_Device()
-    {
-      ProtMaster = new LineProtocol_Master() { LConn = LConn };
-    }
-
-    public LineConnection LConn { get; } = new LineConnection();
-
-    public LineProtocol_Master ProtMaster { get; }
-
-    public SerialPortSetup ConnSetup
-    {
-      get { return LConn.ConnSetup; }
-      set { LConn.ConnSetup = value; }
-    }
-
-    /// <summary>
-    /// Returns true when the port could not be opened.
-    /// </summary>
-    public bool ConnectionOpen()
-    {
-      return LConn.Open();
-    }
-
-    public void ConnectionClose()
-    {
-      LConn.Close();
-    }
-
     /// <summary>
     /// Sets the output voltage and current limit, opening the port if needed; true when the
     /// supply answered OK to both.
@@ -82,7 +52,7 @@ namespace CommunicLib.Devices.Voltcraft
       {
         string U = Voltage.ToString("0.00", CultureInfo.InvariantCulture);
         string I = Current.ToString("0.000", CultureInfo.InvariantCulture);
-        bool Done = (LConn.IsOpen || !ConnectionOpen())
+        bool Done = PortReady()
           && ProtMaster.Query("VOLT " + U) == "OK"
           && ProtMaster.Query("CURR " + I) == "OK";
         if (Done)

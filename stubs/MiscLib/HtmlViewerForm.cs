@@ -32,6 +32,7 @@ namespace MiscLib.HTML
       HtmlViewerForm frm = new HtmlViewerForm() { Text = Title };
       frm.Page.Text = WebUtility.HtmlDecode(Html).Trim().Replace("\r\n", "\n").Replace("\n", "\r\n");
       frm.Show(Owner);
+      frm.Page.Select(0, 0);
     }
   }
 }
