@@ -53,8 +53,6 @@ namespace CommunicLib.Devices.Agilent
 
     private readonly Button Btn_Measure = new Button() { Text = "Measure", Left = 10, Top = 40, Enabled = false };
 
-    private bool Enable;
-
     public Agilent_UsingControl()
     {
       Controls.Add(Lbl_State);
@@ -72,12 +70,7 @@ namespace CommunicLib.Devices.Agilent
 
     public bool Buttons
     {
-      get { return Enable; }
-      set
-      {
-        Enable = value;
-        Btn_Measure.Enabled = value;
-      }
+      set { Btn_Measure.Enabled = value; }
     }
 
     /// <summary>

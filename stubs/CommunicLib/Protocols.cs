@@ -1,5 +1,6 @@
 // Stand-in for the maker's CommunicLib protocols (not available): protocol statistics and the
 // line-based master of the meter and the supply. Written from its callers.
+using System;
 using System.Drawing;
 using System.Text;
 using CommunicLib.Connections;
@@ -50,11 +51,11 @@ namespace CommunicLib.Protocols
         LConn.Write(Encoding.ASCII.GetBytes(Command + "\n"));
         StringBuilder Answer = new StringBuilder();
         byte[] Buffer = new byte[1];
-        System.DateTime End = System.DateTime.Now.AddMilliseconds(AnswerTimeout);
-        while (LConn.IsOpen && System.DateTime.Now < End)
+        DateTime End = DateTime.Now.AddMilliseconds(AnswerTimeout);
+        while (LConn.IsOpen && DateTime.Now < End)
         {
-          int Wait = (int)(End - System.DateTime.Now).TotalMilliseconds;
-          if (LConn.Read(Buffer, System.Math.Max(1, Wait)) == 0)
+          int Wait = (int)(End - DateTime.Now).TotalMilliseconds;
+          if (LConn.Read(Buffer, Math.Max(1, Wait)) == 0)
             continue;
           if (Buffer[0] == '\n')
           {

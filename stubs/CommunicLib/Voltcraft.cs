@@ -82,8 +82,6 @@ namespace CommunicLib.Devices.Voltcraft.Controls
 
     private int PresetNext;
 
-    private bool Enable;
-
     public Voltcraft_UsingControl()
     {
       Controls.Add(Lbl_State);
@@ -108,10 +106,8 @@ namespace CommunicLib.Devices.Voltcraft.Controls
 
     public bool Buttons
     {
-      get { return Enable; }
       set
       {
-        Enable = value;
         foreach (Button Btn in Btn_Sets)
           Btn.Enabled = value;
       }

@@ -39,7 +39,6 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
     /// </summary>
     public int StartTimeout { get; set; } = 60000;
 
-
     public event Delegate_Protocol_Statistic Event_ProtStat;
 
     public static byte[] Block_Make(byte[] Data, int Index)
