@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CommunicLib.Devices.SCT2770;
 using CommunicLib.Protocols.Xmodem.XmodemMaster;
@@ -77,15 +78,23 @@ namespace BXconfig.Tests
       }
     }
 
+    [DllImport("libc")]
+    private static extern int dup(int Fd);
+
+    [DllImport("libc")]
+    private static extern int dup2(int Fd, int Target);
+
+    [DllImport("libc")]
+    private static extern int open(string Path, int Flags, int Mode);
+
     [Fact]
     public void FwDirectory_ListsTheFolderOrSaysItIsMissing()
     {
       string FwDir = Path.Combine(Application.StartupPath, "FW");
       string Listing = Path.Combine(Devices.Dir, "listing");
-      File.WriteAllText(Path.Combine(Devices.Dir, "explorer.exe"), "#!/bin/sh\nls \"$@\" > " + Listing + "\n");
-      System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Devices.Dir, "explorer.exe")).WaitForExit();
       string Path0 = Environment.GetEnvironmentVariable("PATH");
-      Environment.SetEnvironmentVariable("PATH", Devices.Dir + ":" + Path0);
+      Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/bin")) + ":" + Path0);
+      int Stdout = dup(1);
       MainForm Form = Ui.Open();
       ToolStripItem Item = Ui.Get<ToolStripItem>(Form, "Mmi_Device_FWdirectory");
       try
@@ -98,11 +107,13 @@ namespace BXconfig.Tests
 
         Directory.CreateDirectory(FwDir);
         File.WriteAllText(Path.Combine(FwDir, "BX_1_03.bin"), "");
+        dup2(open(Listing, 0x241, 420), 1); // the stand-in lists the folder on the standard output
         Item.PerformClick();
-        Assert.True(Ui.Until(() => File.Exists(Listing) && File.ReadAllText(Listing).Contains("BX_1_03.bin")));
+        Assert.True(Ui.Until(() => File.ReadAllText(Listing).Contains("BX_1_03.bin")));
       }
       finally
       {
+        dup2(Stdout, 1);
         Form.Close();
         Environment.SetEnvironmentVariable("PATH", Path0);
         Directory.Delete(FwDir, true);
