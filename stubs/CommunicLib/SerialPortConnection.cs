@@ -32,7 +32,7 @@ namespace CommunicLib.Connections.SerialPortConnection
   {
     private readonly ComboBox Cb_PortName = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDown };
 
-    private readonly ComboBox Cb_BaudRate = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDown };
+    private readonly ComboBox Cb_BaudRate = new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList };
 
     private readonly NumericUpDown Nud_DataBits = new NumericUpDown() { Minimum = 5, Maximum = 8 };
 
@@ -53,7 +53,7 @@ namespace CommunicLib.Connections.SerialPortConnection
       StartPosition = FormStartPosition.CenterParent;
       ClientSize = new System.Drawing.Size(260, 290);
       Cb_PortName.Items.AddRange(SerialPort.GetPortNames());
-      Cb_BaudRate.Items.AddRange(new object[] { "9600", "19200", "38400", "57600", "115200" });
+      Cb_BaudRate.Items.AddRange(new object[] { 9600, 19200, 38400, 57600, 115200 });
       foreach (Parity P in Enum.GetValues(typeof(Parity)))
         Cb_Parity.Items.Add(P);
       Cb_StopBits.Items.AddRange(new object[] { StopBits.One, StopBits.OnePointFive, StopBits.Two });
@@ -81,8 +81,13 @@ namespace CommunicLib.Connections.SerialPortConnection
 
     public int BaudRate
     {
-      get { return int.Parse(Cb_BaudRate.Text); }
-      set { Cb_BaudRate.Text = value.ToString(); }
+      get { return (int)Cb_BaudRate.SelectedItem; }
+      set
+      {
+        if (!Cb_BaudRate.Items.Contains(value))
+          Cb_BaudRate.Items.Add(value);
+        Cb_BaudRate.SelectedItem = value;
+      }
     }
 
     public int DataBits
