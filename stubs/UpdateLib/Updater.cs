@@ -31,6 +31,7 @@ namespace UpdateLib
     {
       this.Url = Url;
       this.LocalPath = LocalPath;
+      LogLevel = FileLog_Levels.Info;
     }
 
     public bool AutomaticDownload { get; set; }

@@ -35,6 +35,7 @@ namespace BXconfig.Tests
         ToolStripItem Notice = Ui.Get<ToolStripItem>(Form, "Mmi_NewUpdatesAvailable");
         Assert.True(Ui.Until(() => Notice.Visible, 25));
         Assert.Equal("New 2 updates available", Notice.Text);
+        Assert.Contains("Update check: 2 new files", Ui.Terminal(Form, "LogXbView"));
         Notice.PerformClick();
         Assert.Equal(new[] { "UpdTest/a.txt", "UpdTest/c.txt" }, UpdateForm.Instance.Controls.OfType<ListBox>().Single().Items.Cast<string>());
         UpdateForm.Instance.Close();
@@ -62,7 +63,7 @@ namespace BXconfig.Tests
     public void Updater_AnUnreachableUpdFileIsAnErrorRow()
     {
       string Row = null;
-      Updater Updater = new Updater("/nonexistent/BX.upd", Path.GetTempPath()) { LogLevel = MiscLib.FileLogs.FileLog_Levels.Error, WaitInterval = TimeSpan.FromHours(1) };
+      Updater Updater = new Updater("/nonexistent/BX.upd", Path.GetTempPath()) { WaitInterval = TimeSpan.FromHours(1) };
       Updater.Event_ColorLog += (c, t) => Row = t;
       Updater.StartUpdate();
       Assert.True(Ui.Until(() => Row != null));
