@@ -559,6 +559,7 @@ namespace BXconfig
       if (Failed)
       {
         MessageBox.Show("Neda sa otvorit port " + PortSetup.PortName, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        return;
       }
       // Argument order is BurstCount, BurstDelay, BurstByte, CommTimeout, RetryCount.
       Xb.ProtMaster.ProtSetup(Properties.Settings.Default.BurstCount, Properties.Settings.Default.BurstDelay, Properties.Settings.Default.BurstByte, Properties.Settings.Default.CommTimeout, Properties.Settings.Default.RetryCount);
@@ -605,14 +606,14 @@ namespace BXconfig
 
     /// <summary>
     /// Runs on every keystroke and saves the settings each time. Text that is empty, not a number,
-    /// or outside the short range makes Convert.ToInt16 throw, which shows the error icon and keeps
+    /// or outside the byte range makes Convert.ToByte throw, which shows the error icon and keeps
     /// the previous address.
     /// </summary>
     private void Tst_Addr_TextChanged(object sender, EventArgs e)
     {
       try
       {
-        short Addr = Convert.ToInt16(Tst_Addr.Text);
+        byte Addr = Convert.ToByte(Tst_Addr.Text);
         Xb.CommAddr = (byte)Addr;
         Properties.Settings.Default.CommAddr = (byte)Addr;
         Properties.Settings.Default.Save();

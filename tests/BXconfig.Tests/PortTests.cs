@@ -143,7 +143,7 @@ namespace BXconfig.Tests
     }
 
     [Fact]
-    public void Address_IsUsedInFramesAndSaved_WarnsAt0_RejectsText()
+    public void Address_IsUsedInFramesAndSaved_WarnsAt0_RejectsTextAndAbove255()
     {
       MainForm Form = Ui.Open();
       try
@@ -168,6 +168,10 @@ namespace BXconfig.Tests
         Assert.True(Ui.Get<ToolStripItem>(Form, "Tsb_AddrError").Visible);
         Assert.Equal(1, Xb.CommAddr);
         Assert.Contains("Addr Error", Ui.Terminal(Form, "LogXbView").TrimEnd().Split('\n').Last());
+        Addr.Text = "300";
+        Assert.True(Ui.Get<ToolStripItem>(Form, "Tsb_AddrError").Visible);
+        Assert.Equal(1, Xb.CommAddr);
+        Assert.Equal(1, Properties.Settings.Default.CommAddr);
       }
       finally
       {
