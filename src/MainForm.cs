@@ -179,7 +179,7 @@ namespace BXconfig
         {
           AutomaticDownload = true,
           StartInterval = new TimeSpan(0, 0, 15),
-          WaitInterval = new TimeSpan(0, 2, 00)
+          WaitInterval = new TimeSpan(0, 2, 0)
         };
         AppUpdater.AfterFilesCheck += UpdaterAfterFilesCheck;
         AppUpdater.Event_ColorLog += Handler_ColorLog;
@@ -370,7 +370,7 @@ namespace BXconfig
       if (McuVersion.NeedReplace())
         Tssl_McuVersion.BackColor = Color.Red;
       else
-        Tssl_McuVersion.BackColor = System.Drawing.SystemColors.Control;
+        Tssl_McuVersion.BackColor = SystemColors.Control;
     }
 
     private void Handler_Data_PowerMode(SCT2770Data_RunMode PowerMode)
@@ -389,7 +389,7 @@ namespace BXconfig
     /// </summary>
     private void Handler_Tester_Config(string FileName, BXdevice_TesterConfig Config)
     {
-      this.FormTextUpdate();
+      FormTextUpdate();
     }
 
     private void MainForm_Load(object sender, EventArgs e)
@@ -614,8 +614,8 @@ namespace BXconfig
       try
       {
         byte Addr = Convert.ToByte(Tst_Addr.Text);
-        Xb.CommAddr = (byte)Addr;
-        Properties.Settings.Default.CommAddr = (byte)Addr;
+        Xb.CommAddr = Addr;
+        Properties.Settings.Default.CommAddr = Addr;
         Properties.Settings.Default.Save();
         if (Addr == 0 || Addr == 255)
         {
@@ -630,8 +630,7 @@ namespace BXconfig
       }
       catch (Exception ex)
       {
-        string Msg = "Addr Error " + ex.Message + "\n";
-        FLog.RowInsert(Color.Red, Msg);
+        FLog.RowInsert(Color.Red, "Addr Error " + ex.Message + "\n");
         Tsb_AddrWarning.Visible = false;
         Tsb_AddrError.Visible = true;
       }
