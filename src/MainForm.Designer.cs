@@ -237,7 +237,7 @@ namespace BXconfig
             this.Mmi_Help_About.Name = "Mmi_Help_About";
             this.Mmi_Help_About.Size = new System.Drawing.Size(170, 22);
             this.Mmi_Help_About.Text = "About";
-            this.Mmi_Help_About.Click += new System.EventHandler(this.Mmi_Help_Click);
+            this.Mmi_Help_About.Click += new System.EventHandler(this.Mmi_Help_About_Click);
             // 
             // Mmi_Help_ReleaseNotes
             // 

@@ -518,7 +518,7 @@ namespace BXconfig
       }
     }
 
-    private void Mmi_Help_Click(object sender, EventArgs e)
+    private void Mmi_Help_About_Click(object sender, EventArgs e)
     {
       AboutForm frm = new AboutForm();
       frm.ShowDialog();
