@@ -92,8 +92,8 @@ namespace BXconfig.Tests
     {
       string FwDir = Path.Combine(Application.StartupPath, "FW");
       string Listing = Path.Combine(Devices.Dir, "listing");
-      string Path0 = Environment.GetEnvironmentVariable("PATH");
-      Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/bin")) + ":" + Path0);
+      string OldPath = Environment.GetEnvironmentVariable("PATH");
+      Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/bin")) + ":" + OldPath);
       int Stdout = dup(1);
       MainForm Form = Ui.Open();
       ToolStripItem Item = Ui.Get<ToolStripItem>(Form, "Mmi_Device_FWdirectory");
@@ -115,7 +115,7 @@ namespace BXconfig.Tests
       {
         dup2(Stdout, 1);
         Form.Close();
-        Environment.SetEnvironmentVariable("PATH", Path0);
+        Environment.SetEnvironmentVariable("PATH", OldPath);
         Directory.Delete(FwDir, true);
       }
     }

@@ -63,9 +63,9 @@ namespace BXconfig.Tests
     {
       Master.ProtSetup(2, 10, 0x55, 500, 0);
       List<byte[]> Received = new List<byte[]>();
-      Thread Peer = Device(Received, new[] { 9 }, new byte[] { 0xFF, 0x55 }.Concat(DeviceSim.Program.Frame(0x81, 1, 2)).ToArray());
+      Thread Responder = Device(Received, new[] { 9 }, new byte[] { 0xFF, 0x55 }.Concat(DeviceSim.Program.Frame(0x81, 1, 2)).ToArray());
       byte[] Answer = Master.Request(1, 0x01, new byte[] { 0x10, 0x20 });
-      Peer.Join();
+      Responder.Join();
       LConn.Close();
       Assert.Equal(new byte[] { 0x55, 0x55, 0x02, 0x01, 0x01, 0x02, 0x10, 0x20, 0x34 }, Received[0]);
       Assert.Equal(new byte[] { 1, 2 }, Answer);
@@ -82,21 +82,21 @@ namespace BXconfig.Tests
       byte[] BadSum = DeviceSim.Program.Frame(0x82, 0);
       BadSum[BadSum.Length - 1] ^= 0xFF;
       List<byte[]> Received = new List<byte[]>();
-      Thread Peer = Device(Received, new[] { 5 }, WrongAddr, BadSum, new byte[0]);
+      Thread Responder = Device(Received, new[] { 5 }, WrongAddr, BadSum, new byte[0]);
       Assert.Null(Master.Request(1, 0x02, new byte[0]));
-      Peer.Join();
+      Responder.Join();
       Assert.Equal(3, Received.Count);
       Assert.Equal(3ul, LastStat.Snd);
       Assert.Equal(0d, LastStat.Perc);
 
-      Peer = Device(Received, new[] { 5, 5, 5, 5 }, DeviceSim.Program.Frame(0x82, 2));
+      Responder = Device(Received, new[] { 5, 5, 5, 5 }, DeviceSim.Program.Frame(0x82, 2));
       Assert.Equal(new byte[] { 2 }, Master.Request(1, 0x02, new byte[0]));
-      Peer.Join();
+      Responder.Join();
       Assert.Equal(25d, LastStat.Perc);
 
       Master.ProtStop();
       Assert.Null(Master.Request(1, 0x02, new byte[0]));
-      Assert.Equal(-1, this.Peer.Read(300));
+      Assert.Equal(-1, Peer.Read(300));
       LConn.Close();
     }
   
