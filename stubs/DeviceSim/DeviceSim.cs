@@ -14,21 +14,25 @@ namespace DeviceSim
 {
   public class SimPort
   {
-    private readonly FileStream Stream;
+    private readonly FileStream Input;
+
+    private readonly FileStream Output;
 
     private readonly BlockingCollection<byte> Received = new BlockingCollection<byte>();
 
     public SimPort(string PortName)
     {
       Name = PortName;
-      Stream = new FileStream(PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+      // Two streams: a FileStream shared by the reading thread and a writer can send a byte twice.
+      Input = new FileStream(PortName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+      Output = new FileStream(PortName, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
       new Thread(() =>
       {
         byte[] Buffer = new byte[256];
         int Count;
         try
         {
-          while ((Count = Stream.Read(Buffer, 0, Buffer.Length)) > 0)
+          while ((Count = Input.Read(Buffer, 0, Buffer.Length)) > 0)
             for (int i = 0; i < Count; i++)
               Received.Add(Buffer[i]);
         }
@@ -59,8 +63,8 @@ namespace DeviceSim
 
     public void Write(params byte[] Data)
     {
-      Stream.Write(Data, 0, Data.Length);
-      Stream.Flush();
+      Output.Write(Data, 0, Data.Length);
+      Output.Flush();
     }
   }
 
