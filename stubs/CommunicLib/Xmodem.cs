@@ -185,7 +185,7 @@ namespace CommunicLib.Protocols.Xmodem.XmodemMaster
         return;
       }
       string FileName = FilePathName;
-      Pb_Blocks.Maximum = Math.Max(1, (int)((new FileInfo(FileName).Length + Xmodem_Master.BlockSize - 1) / Xmodem_Master.BlockSize) + 1);
+      Pb_Blocks.Maximum = (int)((new FileInfo(FileName).Length + Xmodem_Master.BlockSize - 1) / Xmodem_Master.BlockSize) + 1;
       Pb_Blocks.Value = 0;
       Btn_Send.Enabled = false;
       Lbl_Result.Text = "Sending...";
